@@ -34,8 +34,14 @@ namespace WindowsFormsApplication1
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabEnemies = new System.Windows.Forms.TabPage();
             this.lstEnemies = new System.Windows.Forms.ListBox();
+            this.lblAttScript = new System.Windows.Forms.Label();
+            this.txtAttScript = new System.Windows.Forms.TextBox();
+            this.lblRctScript = new System.Windows.Forms.Label();
+            this.txtRctScript = new System.Windows.Forms.TextBox();
             this.tabSpells = new System.Windows.Forms.TabPage();
             this.lstSpells = new System.Windows.Forms.ListBox();
+            this.lblSpellBehavior = new System.Windows.Forms.Label();
+            this.txtSpellBehavior = new System.Windows.Forms.TextBox();
             this.tabSkills = new System.Windows.Forms.TabPage();
             this.lstSkills = new System.Windows.Forms.ListBox();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
@@ -89,6 +95,10 @@ namespace WindowsFormsApplication1
             // 
             // tabEnemies
             // 
+            this.tabEnemies.Controls.Add(this.txtRctScript);
+            this.tabEnemies.Controls.Add(this.lblRctScript);
+            this.tabEnemies.Controls.Add(this.txtAttScript);
+            this.tabEnemies.Controls.Add(this.lblAttScript);
             this.tabEnemies.Controls.Add(this.lstEnemies);
             this.tabEnemies.Location = new System.Drawing.Point(4, 22);
             this.tabEnemies.Name = "tabEnemies";
@@ -107,9 +117,59 @@ namespace WindowsFormsApplication1
             this.lstEnemies.Name = "lstEnemies";
             this.lstEnemies.Size = new System.Drawing.Size(180, 316);
             this.lstEnemies.TabIndex = 0;
+            this.lstEnemies.SelectedIndexChanged += new System.EventHandler(this.lstEnemies_SelectedIndexChanged);
+            // 
+            // lblAttScript
+            // 
+            this.lblAttScript.AutoSize = true;
+            this.lblAttScript.Location = new System.Drawing.Point(189, 35);
+            this.lblAttScript.Name = "lblAttScript";
+            this.lblAttScript.Size = new System.Drawing.Size(70, 13);
+            this.lblAttScript.TabIndex = 3;
+            this.lblAttScript.Text = "Attack script";
+            // 
+            // txtAttScript
+            // 
+            this.txtAttScript.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtAttScript.Font = new System.Drawing.Font("Courier New", 8.25F);
+            this.txtAttScript.Location = new System.Drawing.Point(192, 51);
+            this.txtAttScript.Multiline = true;
+            this.txtAttScript.Name = "txtAttScript";
+            this.txtAttScript.ReadOnly = true;
+            this.txtAttScript.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.txtAttScript.Size = new System.Drawing.Size(394, 120);
+            this.txtAttScript.TabIndex = 4;
+            this.txtAttScript.WordWrap = false;
+            // 
+            // lblRctScript
+            // 
+            this.lblRctScript.AutoSize = true;
+            this.lblRctScript.Location = new System.Drawing.Point(189, 177);
+            this.lblRctScript.Name = "lblRctScript";
+            this.lblRctScript.Size = new System.Drawing.Size(83, 13);
+            this.lblRctScript.TabIndex = 5;
+            this.lblRctScript.Text = "Reaction script";
+            // 
+            // txtRctScript
+            // 
+            this.txtRctScript.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtRctScript.Font = new System.Drawing.Font("Courier New", 8.25F);
+            this.txtRctScript.Location = new System.Drawing.Point(192, 193);
+            this.txtRctScript.Multiline = true;
+            this.txtRctScript.Name = "txtRctScript";
+            this.txtRctScript.ReadOnly = true;
+            this.txtRctScript.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.txtRctScript.Size = new System.Drawing.Size(394, 135);
+            this.txtRctScript.TabIndex = 6;
+            this.txtRctScript.WordWrap = false;
             // 
             // tabSpells
             // 
+            this.tabSpells.Controls.Add(this.txtSpellBehavior);
+            this.tabSpells.Controls.Add(this.lblSpellBehavior);
             this.tabSpells.Controls.Add(this.lstSpells);
             this.tabSpells.Location = new System.Drawing.Point(4, 22);
             this.tabSpells.Name = "tabSpells";
@@ -128,6 +188,31 @@ namespace WindowsFormsApplication1
             this.lstSpells.Name = "lstSpells";
             this.lstSpells.Size = new System.Drawing.Size(180, 316);
             this.lstSpells.TabIndex = 0;
+            this.lstSpells.SelectedIndexChanged += new System.EventHandler(this.lstSpells_SelectedIndexChanged);
+            // 
+            // lblSpellBehavior
+            // 
+            this.lblSpellBehavior.AutoSize = true;
+            this.lblSpellBehavior.Location = new System.Drawing.Point(189, 35);
+            this.lblSpellBehavior.Name = "lblSpellBehavior";
+            this.lblSpellBehavior.Size = new System.Drawing.Size(88, 13);
+            this.lblSpellBehavior.TabIndex = 3;
+            this.lblSpellBehavior.Text = "Behaviour script";
+            // 
+            // txtSpellBehavior
+            // 
+            this.txtSpellBehavior.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtSpellBehavior.Font = new System.Drawing.Font("Courier New", 8.25F);
+            this.txtSpellBehavior.Location = new System.Drawing.Point(192, 51);
+            this.txtSpellBehavior.Multiline = true;
+            this.txtSpellBehavior.Name = "txtSpellBehavior";
+            this.txtSpellBehavior.ReadOnly = true;
+            this.txtSpellBehavior.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.txtSpellBehavior.Size = new System.Drawing.Size(394, 277);
+            this.txtSpellBehavior.TabIndex = 4;
+            this.txtSpellBehavior.WordWrap = false;
             // 
             // tabSkills
             // 
@@ -181,7 +266,9 @@ namespace WindowsFormsApplication1
             this.menuStrip1.PerformLayout();
             this.tabControl1.ResumeLayout(false);
             this.tabEnemies.ResumeLayout(false);
+            this.tabEnemies.PerformLayout();
             this.tabSpells.ResumeLayout(false);
+            this.tabSpells.PerformLayout();
             this.tabSkills.ResumeLayout(false);
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
@@ -198,8 +285,14 @@ namespace WindowsFormsApplication1
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tabEnemies;
         internal System.Windows.Forms.ListBox lstEnemies;
+        private System.Windows.Forms.Label lblAttScript;
+        internal System.Windows.Forms.TextBox txtAttScript;
+        private System.Windows.Forms.Label lblRctScript;
+        internal System.Windows.Forms.TextBox txtRctScript;
         private System.Windows.Forms.TabPage tabSpells;
         internal System.Windows.Forms.ListBox lstSpells;
+        private System.Windows.Forms.Label lblSpellBehavior;
+        internal System.Windows.Forms.TextBox txtSpellBehavior;
         private System.Windows.Forms.TabPage tabSkills;
         internal System.Windows.Forms.ListBox lstSkills;
         private System.Windows.Forms.StatusStrip statusStrip1;

@@ -9,6 +9,7 @@ namespace WindowsFormsApplication1
         private const int enemyCount = 224;
         private const int spellCount = 40;
         private Rom rom;
+        private RomDataParser hex = new RomDataParser(null); // only its hex arithmetic is used
 
         public Form1()
         {
@@ -50,6 +51,30 @@ namespace WindowsFormsApplication1
             lstSkills.Items.Clear();
             lstSkills.Items.AddRange(rom.skillNames);
             lblStatus.Text = "Opened " + path;
+        }
+
+        /// <summary>
+        /// The table's next line is where the record ends, so the last enemy has an end too.
+        /// </summary>
+        private void lstEnemies_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            int i = lstEnemies.SelectedIndex;
+            if (i < 0)
+                return;
+            txtAttScript.Text = rom.readAttScript(rom.getEnemyOffset(i), rom.getEnemyOffset(i + 1));
+            txtRctScript.Text = rom.readRctScript(rom.getEnemyOffset(i), rom.getEnemyOffset(i + 1));
+        }
+
+        /// <summary>
+        /// The behaviour script starts at record offset +24, where readScript's rel column, which
+        /// adds 24 to the "00" that readSpellBehavior passes, puts it too.
+        /// </summary>
+        private void lstSpells_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            int i = lstSpells.SelectedIndex;
+            if (i < 0)
+                return;
+            txtSpellBehavior.Text = rom.readSpellBehavior(hex.hexAdd(rom.getSpellOffset(i), "24"), rom.getSpellOffset(i + 1));
         }
     }
 }

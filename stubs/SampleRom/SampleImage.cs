@@ -29,8 +29,8 @@ static class SampleImage
         for (int i = 0; i + 1 < spells.Length; i++)
         {
             Put(data, spells[i], Name("Spell " + (i + 1), 8));
-            // Target one enemy; magic damage, fire, base 10 * (i + 1); end.
-            Put(data, spells[i] + 0x24, 0x32, 0x01, 0x22, 0x00, 0x02, (byte)(10 * (i + 1)), 0x00, 0x00, 0x00);
+            // Target one enemy; magic damage, fire, base 5 * (i + 1); end.
+            Put(data, spells[i] + 0x24, 0x32, 0x01, 0x22, 0x02, 0x00, (byte)(5 * (i + 1)), 0x00, 0x00, 0x00);
         }
         // Skill names run from 2F5FB to 2FCC4, each as its bytes, 00, E0: 158 names of
         // 9 + 2 bytes fill the 0x6CA bytes exactly.

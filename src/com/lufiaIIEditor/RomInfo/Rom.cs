@@ -292,9 +292,9 @@ namespace com.lufiaIIEditor.RomInfo
                 Enxt = readDataHex(parser.hexAdd(offset, "03")); //check 3rd byte for value, if not 08, there is no second script
                 if (Enxt == "08") //we're looking for 08 04 (r) 00. 08 is a 2 byte opcode.
                 {
-                    // The pointer at +4 counts from the record start, and the same value is passed
-                    // on as padding.
-                    return (parser.readScript(parser.hexAdd(enemyOffset, readDataHex(parser.hexAdd(offset, "04"))), endOffset,readDataHex(parser.hexAdd(offset, "04")))); //read rctScript content.
+                    // The pointer at +4 counts from the record start. Less 24 it is passed on as
+                    // padding, so rel shows the position in the record as on the other paths.
+                    return (parser.readScript(parser.hexAdd(enemyOffset, readDataHex(parser.hexAdd(offset, "04"))), endOffset,parser.hexSub(readDataHex(parser.hexAdd(offset, "04")), "24"))); //read rctScript content.
                 }
                 else
                     return (""); //there is no rctscript
