@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using com.lufiaIIEditor.RomInfo;
 
@@ -8,6 +9,7 @@ namespace WindowsFormsApplication1
     {
         private const int enemyCount = 224;
         private const int spellCount = 40;
+        private const string imageFilter = "Cartridge images (*.sfc;*.smc)|*.sfc;*.smc|All files (*.*)|*.*";
         private Rom rom;
         private RomDataParser hex = new RomDataParser(null); // only its hex arithmetic is used
 
@@ -20,9 +22,19 @@ namespace WindowsFormsApplication1
         {
             using (OpenFileDialog dialog = new OpenFileDialog())
             {
-                dialog.Filter = "Cartridge images (*.sfc;*.smc)|*.sfc;*.smc|All files (*.*)|*.*";
+                dialog.Filter = imageFilter;
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                     loadRom(dialog.FileName);
+            }
+        }
+
+        private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                dialog.Filter = imageFilter;
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    saveRom(dialog.FileName);
             }
         }
 
@@ -50,7 +62,15 @@ namespace WindowsFormsApplication1
                 lstSpells.Items.Add(rom.readDataString(rom.getSpellOffset(i), 8));
             lstSkills.Items.Clear();
             lstSkills.Items.AddRange(rom.skillNames);
+            saveAsToolStripMenuItem.Enabled = true;
+            grpValue.Enabled = true;
             lblStatus.Text = "Opened " + path;
+        }
+
+        internal void saveRom(string path)
+        {
+            rom.SaveData(path);
+            lblStatus.Text = "Saved " + path;
         }
 
         /// <summary>
@@ -63,6 +83,7 @@ namespace WindowsFormsApplication1
                 return;
             txtAttScript.Text = rom.readAttScript(rom.getEnemyOffset(i), rom.getEnemyOffset(i + 1));
             txtRctScript.Text = rom.readRctScript(rom.getEnemyOffset(i), rom.getEnemyOffset(i + 1));
+            txtEnemyName.Text = (string)lstEnemies.Items[i];
         }
 
         /// <summary>
@@ -75,6 +96,78 @@ namespace WindowsFormsApplication1
             if (i < 0)
                 return;
             txtSpellBehavior.Text = rom.readSpellBehavior(hex.hexAdd(rom.getSpellOffset(i), "24"), rom.getSpellOffset(i + 1));
+            txtSpellName.Text = (string)lstSpells.Items[i];
+        }
+
+        /// <summary>
+        /// A skill name takes as many bytes as it has now; an empty one (MaxLength 0 would mean no
+        /// limit) takes none.
+        /// </summary>
+        private void lstSkills_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            int i = lstSkills.SelectedIndex;
+            if (i < 0)
+                return;
+            txtSkillName.MaxLength = rom.skillNamesLength[i];
+            txtSkillName.ReadOnly = rom.skillNamesLength[i] == 0;
+            txtSkillName.Text = rom.skillNames[i];
+        }
+
+        private void btnRenameEnemy_Click(object sender, EventArgs e)
+        {
+            int i = lstEnemies.SelectedIndex;
+            if (i < 0)
+                return;
+            rom.writeDataString(txtEnemyName.Text, rom.getEnemyOffset(i), 13);
+            lstEnemies.Items[i] = rom.readDataString(rom.getEnemyOffset(i), 13);
+        }
+
+        private void btnRenameSpell_Click(object sender, EventArgs e)
+        {
+            int i = lstSpells.SelectedIndex;
+            if (i < 0)
+                return;
+            rom.writeDataString(txtSpellName.Text, rom.getSpellOffset(i), 8);
+            lstSpells.Items[i] = rom.readDataString(rom.getSpellOffset(i), 8);
+        }
+
+        private void btnRenameSkill_Click(object sender, EventArgs e)
+        {
+            int i = lstSkills.SelectedIndex;
+            if (i < 0)
+                return;
+            rom.writeDataString(txtSkillName.Text, rom.getSkillOffset(i), rom.skillNamesLength[i]);
+            rom.loadSkillNames();
+            lstSkills.Items[i] = rom.skillNames[i];
+        }
+
+        private void btnRead_Click(object sender, EventArgs e)
+        {
+            if (!offsetIsHex())
+                return;
+            txtValue.Text = rom.readDataInt(txtOffset.Text, (int)numLength.Value, chkLittleEndian.Checked).ToString();
+            lblStatus.Text = "Read " + txtValue.Text + " at " + txtOffset.Text + ".";
+        }
+
+        private void btnWrite_Click(object sender, EventArgs e)
+        {
+            int value;
+            if (!int.TryParse(txtValue.Text, out value))
+                lblStatus.Text = "Value must be a whole number.";
+            else if (offsetIsHex())
+            {
+                rom.writeDataInt(value, txtOffset.Text, (int)numLength.Value, chkLittleEndian.Checked);
+                lblStatus.Text = "Wrote " + value + " at " + txtOffset.Text + ".";
+            }
+        }
+
+        private bool offsetIsHex()
+        {
+            int offset;
+            if (int.TryParse(txtOffset.Text, NumberStyles.HexNumber, null, out offset))
+                return true;
+            lblStatus.Text = "Offset must be a hex number.";
+            return false;
         }
     }
 }

@@ -22,11 +22,15 @@ static class Sample
         return path;
     }
 
-    public static Form1 Open()
+    /// <summary>
+    /// The form is shown, since a button clicks only when it can be selected.
+    /// </summary>
+    public static Form1 Open(string image = null)
     {
         Environment.CurrentDirectory = Folder;
         Form1 form = new Form1();
-        form.loadRom(WriteImage());
+        form.Show();
+        form.loadRom(image ?? WriteImage());
         return form;
     }
 }

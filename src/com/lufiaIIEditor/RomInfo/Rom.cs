@@ -153,8 +153,6 @@ namespace com.lufiaIIEditor.RomInfo
             }
             else
             {
-                // XX is filled but never read, so it has no effect on Data.
-                StringBuilder XX = new StringBuilder("0000");
                 for (int j = 0; j < (length); j += 2)
                 {
                     string tmpByte = aH.Substring(j, 2);
@@ -162,8 +160,6 @@ namespace com.lufiaIIEditor.RomInfo
                     // For little-endian output, byte j/2 of the big-endian string goes to the
                     // mirrored slot. With length 2 bytes and value 7530, the image gets 30 75.
                     Data[ofBegin + ((length-j-2) / 2)] = aByte;
-                    XX[((length - j - 2) / 2)] = tmpByte[0];
-                    XX[((length - j - 2) / 2) + 1] = tmpByte[1];
                 }
             }
         }
