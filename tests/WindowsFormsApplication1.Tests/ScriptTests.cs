@@ -75,7 +75,7 @@ public class ScriptTests
     [InlineData("15 20 04", "Load at reg($20)  SELF ATP")]
     [InlineData("32 01 32 05", "Target All Enemies")]
     [InlineData("32 06", "Target Self")]
-    [InlineData("47 78 00 00 09 00 00", "Cast spell for IPs 09")]
+    [InlineData("47 78 00 09 00 00", "Cast spell for IPs 09")]
     [InlineData("47 10 20", "Byte 47 ??? : 10 20")]
     [InlineData("0C 50 00 00", "Protection against silence")]
     [InlineData("0C 50 01 00", "Load value 00 01 to reg ($50)")]

@@ -753,7 +753,6 @@ namespace com.lufiaIIEditor.RomInfo
 					// other operand is a 3-byte instruction.
 					if (add_b37=="78"){
 						extraOffset=hexAdd(extraOffset,"01");
-						extraOffset=hexAdd(extraOffset,"01");
 						string b37=readDataHex(hexAdd(offset,extraOffset));
 						extraOffset=hexAdd(extraOffset,"01");
 						extraOffset=hexAdd(extraOffset,"01");
