@@ -27,6 +27,11 @@ public class EditTests
             form.btnRenameSkill.PerformClick();
             Assert.Equal("Kick     ", form.lstSkills.Items[4]);
             Assert.Equal("Skill 006", form.lstSkills.Items[5]);
+
+            form.txtSkillName.Text = "Kick Kick Kick"; // longer than the field: cut, the next skill kept
+            form.btnRenameSkill.PerformClick();
+            Assert.Equal("Kick Kick", form.lstSkills.Items[4]);
+            Assert.Equal("Skill 006", form.lstSkills.Items[5]);
         }
     }
 

@@ -170,10 +170,10 @@ namespace com.lufiaIIEditor.RomInfo
             char[] chars = value.ToCharArray();
             int charLength = chars.Length;
             int count;
-            for (count = 0; count < charLength; count++)
+            for (count = 0; count < charLength && count < length; count++)
             {
-                // Characters are narrowed to their low byte, and no check stops a string longer
-                // than length from running past the field.
+                // Characters are narrowed to their low byte; a string longer than length is cut
+                // at the end of the field.
                 Data[ofBegin + count] = (byte)chars[count];
             }
             char spacer = ' ';
