@@ -137,10 +137,9 @@ namespace com.lufiaIIEditor.RomInfo
               
             length *= 2; //doubles the length param to number of nibbles.
             
-            // length counts nibbles at this point. If value needs more digits than that, aH comes
-            // out longer and only its leading bytes are written, so the top of the number is kept
-            // and the low bytes are dropped.
-            string aH = value.ToString("X" + length );
+            // length counts nibbles at this point. A value that those bytes can't hold is clamped
+            // to 0 or to the largest one they can.
+            string aH = Math.Max(0, Math.Min(value, (1L << (length * 4)) - 1)).ToString("X" + length );
             int ofBegin = int.Parse(offset, System.Globalization.NumberStyles.HexNumber);
             if (!lEndian)
             {
