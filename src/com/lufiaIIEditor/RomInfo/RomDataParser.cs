@@ -50,8 +50,7 @@ namespace com.lufiaIIEditor.RomInfo
 	/// true, and 0x3412 = 13330 with it false.
 	/// </summary>
 	public int readDataInt(string offset,int length,bool lEndian){
-		byte[] temp=new byte[length];
-		temp=SubData(offset,length);
+		byte[] temp=SubData(offset,length);
 
 		StringBuilder sb=new StringBuilder(length*2);
 		for (int j=0;j<length;j++)
@@ -80,8 +79,7 @@ namespace com.lufiaIIEditor.RomInfo
 	/// Leading and trailing whitespace is trimmed from the result.
 	/// </summary>
 	public string readDataString(string offset,int length){
-		byte[] temp=new byte[length];
-		temp=SubData(offset,length);
+		byte[] temp=SubData(offset,length);
 		
 		char[] charArray = new char[length];
 		int i=0;
@@ -99,8 +97,7 @@ namespace com.lufiaIIEditor.RomInfo
 	/// tables all compare against strings in this form.
 	/// </summary>
 	public string readDataHex(string offset){
-		byte[] temp=new byte[1];
-		temp=SubData(offset,1);
+		byte[] temp=SubData(offset,1);
 
 		byte b=temp[0];
 		return b.ToString("X2");		
@@ -126,14 +123,11 @@ namespace com.lufiaIIEditor.RomInfo
 	/// </summary>
 	public string hexAdd(string value1,string value2)
 		{
-		string result;
-		
 		int v1=int.Parse(value1,System.Globalization.NumberStyles.HexNumber);
 		int v2=int.Parse(value2,System.Globalization.NumberStyles.HexNumber);
 		int r=v1+v2;
 		
-		result=r.ToString("X");
-		return(result);
+		return(r.ToString("X"));
 		}
 	
 	/// <summary>
@@ -142,14 +136,11 @@ namespace com.lufiaIIEditor.RomInfo
 	/// </summary>
 	public string hexSub(string value1,string value2)
 		{
-		string result;
-		
 		int v1=int.Parse(value1,System.Globalization.NumberStyles.HexNumber);
 		int v2=int.Parse(value2,System.Globalization.NumberStyles.HexNumber);
 		int r=v1-v2;
 		
-		result=r.ToString("X");
-		return(result);
+		return(r.ToString("X"));
 		}
 		
 	/// <summary>
