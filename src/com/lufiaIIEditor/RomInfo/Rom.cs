@@ -26,9 +26,9 @@ namespace com.lufiaIIEditor.RomInfo
         private string[] spellOffsets;
         private RomDataParser parser;
         private bool _header;
-        public string[] skillNames; //will be used when populating the skills tab.
-        public int[] skillNamesLength; //will be used when populating the skills tab.
-        private string[] skillOffsets; //will be used when populating the skills tab.
+        public string[] skillNames;
+        public int[] skillNamesLength;
+        private string[] skillOffsets;
 
 
         //constructor
@@ -67,7 +67,7 @@ namespace com.lufiaIIEditor.RomInfo
             List<string> tmpNames = new List<string>();
             List<int> tmpLength = new List<int>();
             List<string> offsets = new List<string>();
-            string offset = "2F5Fb";
+            string offset = "2F5FB";
             // Range length is end minus start plus one, so the last byte at 2FCC4 is included.
             string endOffset = parser.hexAdd(parser.hexSub("2FCC4",offset), "1");
             int skStart = int.Parse(offset, System.Globalization.NumberStyles.HexNumber);
@@ -107,7 +107,7 @@ namespace com.lufiaIIEditor.RomInfo
                 {
                     // Each byte maps directly to one char, with no table lookup. Non-ASCII codes
                     // come out as Latin-1 characters.
-                    cs += (new string((char)tbl[i], 1));
+                    cs += (char)tbl[i];
                     ln++;
                 }
                 i++;
